@@ -1,0 +1,3 @@
+public enum SLIDER_MODE {
+	ONE, TWO, THREE, FOUR
+}

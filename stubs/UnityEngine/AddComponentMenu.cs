@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine, written from what the game's scripts call, not from the engine's source.
+namespace UnityEngine {
+	public class AddComponentMenu : System.Attribute {
+		public AddComponentMenu(string menuName) {
+		}
+	}
+}

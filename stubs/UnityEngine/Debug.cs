@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine, written from what the game's scripts call, not from the engine's source.
+namespace UnityEngine {
+	public static class Debug {
+		public static void Log(object message) {
+			System.Console.WriteLine(message);
+		}
+	}
+}

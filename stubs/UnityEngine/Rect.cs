@@ -1,0 +1,17 @@
+// Stand-in for the Unity engine, written from what the game's scripts call, not from the engine's source.
+namespace UnityEngine {
+	public struct Rect {
+		public float x, y, width, height;
+
+		public Rect(float x, float y, float width, float height) {
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
+
+		public bool Contains(Vector2 point) {
+			return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine, written from what the game's scripts call, not from the engine's source.
+namespace UnityEngine {
+	/// <summary>
+	/// Draws nothing.
+	/// </summary>
+	public class Renderer : Component {
+		public Material material;
+	}
+}

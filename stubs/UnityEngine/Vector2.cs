@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine, written from what the game's scripts call, not from the engine's source.
+namespace UnityEngine {
+	public struct Vector2 {
+		public float x, y;
+
+		public Vector2(float x, float y) {
+			this.x = x;
+			this.y = y;
+		}
+
+		public static Vector2 operator -(Vector2 a, Vector2 b) {
+			return new Vector2(a.x - b.x, a.y - b.y);
+		}
+
+		public static implicit operator Vector2(Vector3 v) {
+			return new Vector2(v.x, v.y);
+		}
+
+		public static implicit operator Vector3(Vector2 v) {
+			return new Vector3(v.x, v.y, 0);
+		}
+	}
+}
