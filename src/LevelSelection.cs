@@ -288,6 +288,9 @@ public class LevelSelection : MonoBehaviour {
 			    StartCoroutine(BackLevel(0.5f));
 			}
 		
+		if(Input.GetMouseButtonDown(0) &&  Sound_Bttn.HitTest(Input.mousePosition)  )
+			sound = !sound;
+		
 
 	  // Re-applied every frame so the icon follows changes to the static flag made elsewhere.
 	  if(sound)

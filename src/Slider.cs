@@ -50,7 +50,7 @@ public class Slider : MonoBehaviour {
 		// before.
 		mode = SLIDER_MODE.ONE;
 		PlayerData.SetModeID(mode);
-		car_apply_texture = getTexture(mode);
+		tractorselection.texture_no = car_apply_texture = getTexture(mode);
 		Debug.Log("Mode "+mode);
 
 		// Puts each vehicle at its slot, and the slider moves toward those same slots.
@@ -69,14 +69,14 @@ public class Slider : MonoBehaviour {
 
 			mode = PositiveswitchMovement(mode);
 			PlayerData.SetModeID(mode);
-			car_apply_texture = getTexture(mode);
+			tractorselection.texture_no = car_apply_texture = getTexture(mode);
 			is_forward = !is_forward;
 		}
 
 		if(is_backward){
 			mode = NegativeswitchMovement(mode);
 			PlayerData.SetModeID(mode);
-			car_apply_texture = getTexture(mode);
+			tractorselection.texture_no = car_apply_texture = getTexture(mode);
 			is_backward = !is_backward;
 		}
 
