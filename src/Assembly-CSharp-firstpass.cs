@@ -334,6 +334,9 @@ public class SteeringControl : UnityEngine.MonoBehaviour
 						{
 							this.returning = false;
 							this.fingerid = touch.fingerId;
+							// The finger's angle here is the reference for its next move.
+							UnityEngine.Vector2 picked = screenpos - this.pivotpoint;
+							this.angletpos1final = UnityEngine.Mathf.Atan2(picked.y, picked.x) * 57.29578f;
 						}
 					}
 				}
@@ -741,6 +744,10 @@ public class TouchControl : UnityEngine.MonoBehaviour
 			}
 			this.StartCoroutine(this.LoadGamePlay(0.5f));
 		}
+		// moveCar and handbrake hold only while a live touch is on their button, so each frame
+		// starts them cleared and any one touch can set them.
+		TouchControl.moveCar = 0;
+		TouchControl.handbrake = false;
 		{
 			int _i = 0;
 			while (_i < UnityEngine.Input.touchCount)
@@ -781,15 +788,6 @@ public class TouchControl : UnityEngine.MonoBehaviour
 					{
 						TouchControl.handbrake = true;
 					}
-					else
-					{
-						TouchControl.handbrake = false;
-					}
-				}
-				else
-				{
-					TouchControl.moveCar = 0;
-					TouchControl.handbrake = false;
 				}
 				if (touch.phase == UnityEngine.TouchPhase.Began || touch.phase == UnityEngine.TouchPhase.Moved || touch.phase == UnityEngine.TouchPhase.Stationary)
 				{

@@ -28,5 +28,6 @@ public class Barrier : MonoBehaviour {
 			t += Time.deltaTime / time;
 			yield return null;
 		}
+		transform.localRotation = targetRot;
 	}
 } //파일 끝

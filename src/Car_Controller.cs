@@ -40,8 +40,8 @@ public class Car_Controller : MonoBehaviour {
 	public Transform COM;
 	// Use this for initialization
 	void Start () {
-		// centerOfMass is in local space, but a world position is assigned here.
-		rigidbody.centerOfMass = COM.position;
+		// centerOfMass is in local space, so the COM marker's world position is turned into it.
+		rigidbody.centerOfMass = transform.InverseTransformPoint(COM.position);
 		
 		// Values outside 1 to 4 keep the materials set in the scene.
 		if(tractorselection.texture_no == 1)

@@ -33,6 +33,11 @@ public class LevelTests {
 		Assert.Equal(-1, TouchControl.moveCar);
 		Scenes.Touches(Scenes.Finger(2, Scenes.At(controls.brake), TouchPhase.Began));
 		Assert.True(TouchControl.handbrake);
+		Scenes.Touches(Scenes.Finger(2, Scenes.At(controls.brake), TouchPhase.Stationary), Scenes.Finger(0, Scenes.At(controls.Acc), TouchPhase.Stationary));
+		Assert.True(TouchControl.handbrake);
+		Assert.Equal(-1, TouchControl.moveCar);
+		Scenes.Touches(Scenes.Finger(0, new Vector2(640, 400), TouchPhase.Moved));
+		Assert.Equal(0, TouchControl.moveCar);
 		Scenes.Touches(Scenes.Finger(3, new Vector2(640, 400), TouchPhase.Began));
 		Assert.False(TouchControl.controle_active);
 		Assert.False(TouchControl.handbrake);
@@ -68,6 +73,9 @@ public class LevelTests {
 		Assert.Equal(40, wheel.finalangle, 2);
 		Scenes.Frames(10);
 		Assert.Equal(0, wheel.finalangle);
+		Scenes.Touches(Scenes.Finger(2, OnWheel(90), TouchPhase.Moved));
+		Scenes.Touches(Scenes.Finger(2, OnWheel(135), TouchPhase.Moved));
+		Assert.Equal(45, wheel.finalangle, 2);
 		Play.Load(3, 480, 320);
 		Assert.Equal(new Rect(20, 155, 160, 160), Scenes.Find<SteeringControl>().rect);
 	}
@@ -87,14 +95,24 @@ public class LevelTests {
 	public void Car_is_painted_by_choice_and_drives_and_steers_its_wheels() {
 		tractorselection.texture_no = 2;
 		Play.Load(3);
+		Application.LoadLevel(3);
+		Scenes.Frame();
 		Car_Controller car = Scenes.Find<Car_Controller>();
+		car.transform.position = new Vector3(100, 0, 50);
+		car.transform.rotation = Quaternion.Euler(0, 90, 0);
+		car.COM.position = new Vector3(101, -0.5f, 50);
+		Scenes.Frame();
+		Assert.Equal(0, car.rigidbody.centerOfMass.x, 3);
+		Assert.Equal(-0.5f, car.rigidbody.centerOfMass.y, 3);
+		Assert.Equal(1, car.rigidbody.centerOfMass.z, 3);
 		Assert.Same(car.car2_D_texture, car.car_body.renderer.material);
 		Assert.Same(car.car2_D_texture, car.car_body2.renderer.material);
-		TouchControl.moveCar = 1;
 		Scenes.Find<SteeringControl>().finalangle = 90;
 		car.rigidbody.velocity = new Vector3(0, 0, 15);
 		car.wheel_RL1.rpm = 60;
-		Scenes.Frames(2);
+		Touch pedal = Scenes.Finger(0, Scenes.At(Scenes.Find<TouchControl>().Acc), TouchPhase.Stationary);
+		Scenes.Touches(pedal);
+		Scenes.Touches(pedal);
 		Assert.Equal(new[] { 40f, 40f, 40f, 40f, 0f }, new[] { car.wheel_RL1.motorTorque, car.wheel_RR1.motorTorque, car.wheel_RL2.motorTorque, car.wheel_RR2.motorTorque, car.wheel_RL1.brakeTorque });
 		Assert.Equal(25 * 0.25f, car.wheel_FL.steerAngle, 3);
 		Assert.Equal(25 * 0.25f, car.wheel_FR.steerAngle, 3);

@@ -28,5 +28,9 @@ namespace UnityEngine {
 		public Vector3 TransformDirection(Vector3 direction) {
 			return rotation * direction;
 		}
+
+		public Vector3 InverseTransformPoint(Vector3 point) {
+			return new Quaternion(-rotation.x, -rotation.y, -rotation.z, rotation.w) * (point + position * -1);
+		}
 	}
 }
