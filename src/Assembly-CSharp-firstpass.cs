@@ -38,7 +38,6 @@ public class Car_parked : UnityEngine.MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		bool soundOn = true;
 		this.audio_source = (UnityEngine.AudioSource)UnityEngine.Camera.mainCamera.gameObject.AddComponent(typeof(UnityEngine.AudioSource));
 		this.audio_source.clip = this.car_start;
 		this.audio_source.playOnAwake = false;
@@ -63,7 +62,7 @@ public class Car_parked : UnityEngine.MonoBehaviour
 		this.winscreen.active = false;
 		this.timeupscreen.active = false;
 		this.congscreen.active = false;
-		if (LevelSelection.sound == soundOn)
+		if (LevelSelection.sound)
 		{
 			this.audio_source.PlayOneShot(this.car_start);
 			this.audio_source2.Play();
@@ -72,7 +71,6 @@ public class Car_parked : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool on = true;
 		{
 			int _i = 0;
 			// Touches on the accelerator raise the engine loop volume by 0.15 per frame, capped at
@@ -133,7 +131,7 @@ public class Car_parked : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			if (this._collision == on)
+			if (this._collision)
 			{
 				this.control.active = false;
 				this.losescreen.active = true;
@@ -160,7 +158,7 @@ public class Car_parked : UnityEngine.MonoBehaviour
 		}
 		// Once any end screen is showing, the car input, camera control, timer and looping sounds
 		// are stopped every frame, and the "AD" preference is set to "True".
-		if (this.losescreen.active == on || this.winscreen.active == on || this.timeupscreen.active == on || this.congscreen.active == on)
+		if (this.losescreen.active || this.winscreen.active || this.timeupscreen.active || this.congscreen.active)
 		{
 			TouchControl.moveCar = 0;
 			Car_parked.cameracontrol = false;
@@ -180,12 +178,11 @@ public class Car_parked : UnityEngine.MonoBehaviour
 	}
 	public virtual void OnCollisionEnter(UnityEngine.Collision collision)
 	{
-		bool soundOn = true;
 		// Only objects tagged "Collision" count as a crash; the crash sound is skipped when the
 		// win screen is already showing, but _collision is set either way.
 		if (collision.gameObject.tag == "Collision")
 		{
-			if (LevelSelection.sound == soundOn)
+			if (LevelSelection.sound)
 			{
 				this.audio_source2.Stop();
 				this.audio_source3.Stop();
@@ -372,10 +369,9 @@ public class GameWin : UnityEngine.MonoBehaviour
 	public UnityEngine.AudioClip audio_clip;
 	public virtual void Update()
 	{
-		bool soundOn = true;
 		if (UnityEngine.Input.GetMouseButtonDown(0) && this.Playagain.HitTest(UnityEngine.Input.mousePosition))
 		{
-			if (LevelSelection.sound == soundOn)
+			if (LevelSelection.sound)
 			{
 				this.audio.PlayOneShot(this.audio_clip);
 			}
@@ -404,12 +400,11 @@ public class LoseScreen : UnityEngine.MonoBehaviour
 	public UnityEngine.AudioClip audio_clip;
 	public virtual void Update()
 	{
-		bool soundOn = true;
 		if (UnityEngine.Input.GetMouseButtonDown(0))
 		{
 			if (this.Playagain.HitTest(UnityEngine.Input.mousePosition))
 			{
-				if (LevelSelection.sound == soundOn)
+				if (LevelSelection.sound)
 				{
 					this.audio.PlayOneShot(this.audio_clip);
 				}
@@ -417,7 +412,7 @@ public class LoseScreen : UnityEngine.MonoBehaviour
 			}
 			if (this.Levelselection.HitTest(UnityEngine.Input.mousePosition))
 			{
-				if (LevelSelection.sound == soundOn)
+				if (LevelSelection.sound)
 				{
 					this.audio.PlayOneShot(this.audio_clip);
 				}
@@ -451,12 +446,11 @@ public class WinScreen : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool soundOn = true;
 		if (UnityEngine.Input.GetMouseButtonDown(0))
 		{
 			if (this.Playagain.HitTest(UnityEngine.Input.mousePosition))
 			{
-				if (LevelSelection.sound == soundOn)
+				if (LevelSelection.sound)
 				{
 					this.audio.PlayOneShot(this.audio_clip);
 				}
@@ -464,7 +458,7 @@ public class WinScreen : UnityEngine.MonoBehaviour
 			}
 			if (this.NextLevel.HitTest(UnityEngine.Input.mousePosition))
 			{
-				if (LevelSelection.sound == soundOn)
+				if (LevelSelection.sound)
 				{
 					this.audio.PlayOneShot(this.audio_clip);
 				}
@@ -735,10 +729,9 @@ public class TouchControl : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool soundOn = true;
 		if (UnityEngine.Input.GetMouseButtonDown(0) && this.levelselection.HitTest(UnityEngine.Input.mousePosition))
 		{
-			if (LevelSelection.sound == soundOn)
+			if (LevelSelection.sound)
 			{
 				this.audio.PlayOneShot(this.audio_clip);
 			}

@@ -23,18 +23,14 @@ public class Change_camera : MonoBehaviour {
 	
 	public virtual void Update () {
 
-		bool play_sound = true;
-
 		if (Input.GetMouseButtonDown (0)) {
 			if (camera_gui.HitTest (Input.mousePosition)) {
 
-				// play_sound is always true, so the click only plays when LevelSelection.sound is
-				// true.
-				if(LevelSelection.sound == play_sound)audio.PlayOneShot(audio_clip);
+				if(LevelSelection.sound)audio.PlayOneShot(audio_clip);
 
 				// The two driver cameras are always switched together, the opposite of the scene
 				// camera.
-				if(camera_scene.active == play_sound){
+				if(camera_scene.active){
 					camera_driver.active = true;
 					camera_driver_back.active = true;
 					camera_scene.active = false;
