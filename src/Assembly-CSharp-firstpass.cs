@@ -601,9 +601,9 @@ public class Timer : UnityEngine.MonoBehaviour
 			this.miliseconds = 0;
 		}
 		this.miliseconds += UnityEngine.Time.deltaTime * 100;
-		int milliseconds = ((int)(this.miliseconds));
+		int milliseconds = (int)this.miliseconds;
 		// Shows the time as minutes:seconds:hundredths, e.g. "1:7:42", with no zero padding.
-		this.timer.text = System.Convert.ToString(System.Convert.ToString(System.Convert.ToString(System.Convert.ToString(System.Convert.ToString(System.Convert.ToString(string.Empty) + this.minutes) + ":") + this.seconds) + ":") + milliseconds);
+		this.timer.text = this.minutes + ":" + this.seconds + ":" + milliseconds;
 	}
 }
 /// <summary>
