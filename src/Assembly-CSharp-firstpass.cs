@@ -84,7 +84,7 @@ public class Car_parked : UnityEngine.MonoBehaviour
 					if (this._Acc.GetScreenRect().Contains(touch.position))
 					{
 						this.audio_source3.volume = this.audio_source3.volume + 0.15f;
-						if (!(this.audio_source3.volume <= 0.65f))
+						if (this.audio_source3.volume > 0.65f)
 						{
 							this.audio_source3.volume = 0.65f;
 						}
@@ -96,10 +96,6 @@ public class Car_parked : UnityEngine.MonoBehaviour
 		// With no touch the volume falls by 0.1 each frame, so from the 0.65 cap it reaches
 		// silence in about seven frames.
 		this.audio_source3.volume = this.audio_source3.volume - 0.1f;
-		if (this.audio_source3.volume == 0)
-		{
-			this.audio_source3.volume = 0;
-		}
 		// A true _lefttop flag wins over a crash or a timeout, so the parked screen shows even
 		// when _collision or Timer.timeup is also set.
 		if (Car_parked._lefttop)
@@ -193,13 +189,6 @@ public class Car_parked : UnityEngine.MonoBehaviour
 			}
 			this._collision = true;
 		}
-	}
-	/// <summary>
-	/// Sets last_level to the same value as its field initializer.
-	/// </summary>
-	public Car_parked()
-	{
-		this.last_level = 22;
 	}
 }
 /// <summary>
