@@ -261,10 +261,9 @@ public class SteeringControl : UnityEngine.MonoBehaviour
 						this.tpos1 = screenpos;
 						this.fingerid = touch.fingerId;
 						UnityEngine.Vector2 final1 = this.tpos1 - this.pivotpoint;
-						// 57.29578 converts radians to degrees; negative results are shifted into
-						// 0..360.
-						this.angletpos1 = UnityEngine.Mathf.Atan2(final1.y, final1.x) * 57.29578f;
-						if (!(this.angletpos1 >= 0))
+						// Negative angles are shifted into 0..360.
+						this.angletpos1 = UnityEngine.Mathf.Atan2(final1.y, final1.x) * UnityEngine.Mathf.Rad2Deg;
+						if (this.angletpos1 < 0)
 						{
 							this.angletpos1 = 360 + this.angletpos1;
 						}
@@ -277,8 +276,8 @@ public class SteeringControl : UnityEngine.MonoBehaviour
 					{
 						this.tpos2 = screenpos;
 						UnityEngine.Vector2 final2 = this.tpos2 - this.pivotpoint;
-						this.angletpos2 = UnityEngine.Mathf.Atan2(final2.y, final2.x) * 57.29578f;
-						if (!(this.angletpos2 >= 0))
+						this.angletpos2 = UnityEngine.Mathf.Atan2(final2.y, final2.x) * UnityEngine.Mathf.Rad2Deg;
+						if (this.angletpos2 < 0)
 						{
 							this.angletpos2 = 360 + this.angletpos2;
 						}
@@ -286,11 +285,11 @@ public class SteeringControl : UnityEngine.MonoBehaviour
 						// The change in angle is wrapped into -180..180 so crossing the 0/360 seam
 						// counts as a small step, e.g. 350 to 10 gives +20 rather than -340.
 						this.angletpos3final = this.angletpos2final - this.angletpos1final;
-						if (!(this.angletpos3final <= 180f))
+						if (this.angletpos3final > 180f)
 						{
 							this.angletpos3final = this.angletpos3final - 360f;
 						}
-						if (!(this.angletpos3final >= -180f))
+						if (this.angletpos3final < -180f)
 						{
 							this.angletpos3final = this.angletpos3final + 360f;
 						}
@@ -322,15 +321,14 @@ public class SteeringControl : UnityEngine.MonoBehaviour
 							this.fingerid = touch.fingerId;
 							// The finger's angle here is the reference for its next move.
 							UnityEngine.Vector2 picked = screenpos - this.pivotpoint;
-							this.angletpos1final = UnityEngine.Mathf.Atan2(picked.y, picked.x) * 57.29578f;
+							this.angletpos1final = UnityEngine.Mathf.Atan2(picked.y, picked.x) * UnityEngine.Mathf.Rad2Deg;
 						}
 					}
 				}
 				if (touch.phase == UnityEngine.TouchPhase.Ended || touch.phase == UnityEngine.TouchPhase.Canceled)
 				{
-					// This test passes for any touch that ends inside the area, whichever finger
-					// it is.
-					if ((touch.fingerId == this.fingerid && this.touchrect.Contains(screenpos)) || this.touchrect.Contains(screenpos))
+					// Any touch that ends inside the area releases the wheel, whichever finger it is.
+					if (this.touchrect.Contains(screenpos))
 					{
 						this.fingerid = -1;
 						this.returning = true;

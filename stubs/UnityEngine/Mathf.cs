@@ -2,6 +2,7 @@
 namespace UnityEngine {
 	public static class Mathf {
 		public const float PI = (float)System.Math.PI;
+		public const float Rad2Deg = 57.29578f;
 
 		public static float Atan2(float y, float x) {
 			return (float)System.Math.Atan2(y, x);
