@@ -632,86 +632,70 @@ public class TouchControl : UnityEngine.MonoBehaviour
 		{
 			if (UnityEngine.Screen.width < 855 || UnityEngine.Screen.height < 481)
 			{
-				float x = 0.09f;
-				UnityEngine.Vector3 position_1 = this.joystick_area_tran.transform.position;
-				position_1.x = x;
-				this.joystick_area_tran.transform.position = position_1;
-				float y = 0.09f;
-				UnityEngine.Vector3 position_2 = this.joystick_area_tran.transform.position;
-				position_2.y = y;
-				this.joystick_area_tran.transform.position = position_2;
-				int joystick_area_width = 310;
-				UnityEngine.Rect inset_0 = this.joystick_area.pixelInset;
-				inset_0.width = joystick_area_width;
-				this.joystick_area.pixelInset = inset_0;
-				int joystick_are_height = 310;
-				UnityEngine.Rect inset_1 = this.joystick_area.pixelInset;
-				inset_1.height = joystick_are_height;
-				this.joystick_area.pixelInset = inset_1;
+				UnityEngine.Vector3 xPosition = this.joystick_area_tran.position;
+				xPosition.x = 0.09f;
+				this.joystick_area_tran.position = xPosition;
+				UnityEngine.Vector3 yPosition = this.joystick_area_tran.position;
+				yPosition.y = 0.09f;
+				this.joystick_area_tran.position = yPosition;
+				UnityEngine.Rect widthInset = this.joystick_area.pixelInset;
+				widthInset.width = 310;
+				this.joystick_area.pixelInset = widthInset;
+				UnityEngine.Rect heightInset = this.joystick_area.pixelInset;
+				heightInset.height = 310;
+				this.joystick_area.pixelInset = heightInset;
 			}
 		}
 		if (UnityEngine.Screen.width > 854 || UnityEngine.Screen.height > 480)
 		{
 			if (UnityEngine.Screen.width < 1025 || UnityEngine.Screen.height < 601)
 			{
-				float x_1 = 0.075f;
-				UnityEngine.Vector3 position_3 = this.joystick_area_tran.transform.position;
-				position_3.x = x_1;
-				this.joystick_area_tran.transform.position = position_3;
-				float y_2 = 0.075f;
-				UnityEngine.Vector3 position_4 = this.joystick_area_tran.transform.position;
-				position_4.y = y_2;
-				this.joystick_area_tran.transform.position = position_4;
-				int joystick_area_width_1 = 310;
-				UnityEngine.Rect inset_2 = this.joystick_area.pixelInset;
-				inset_2.width = joystick_area_width_1;
-				this.joystick_area.pixelInset = inset_2;
-				int joystick_area_height_1 = 310;
-				UnityEngine.Rect inset_3 = this.joystick_area.pixelInset;
-				inset_3.height = joystick_area_height_1;
-				this.joystick_area.pixelInset = inset_3;
+				UnityEngine.Vector3 xPosition = this.joystick_area_tran.position;
+				xPosition.x = 0.075f;
+				this.joystick_area_tran.position = xPosition;
+				UnityEngine.Vector3 yPosition = this.joystick_area_tran.position;
+				yPosition.y = 0.075f;
+				this.joystick_area_tran.position = yPosition;
+				UnityEngine.Rect widthInset = this.joystick_area.pixelInset;
+				widthInset.width = 310;
+				this.joystick_area.pixelInset = widthInset;
+				UnityEngine.Rect heightInset = this.joystick_area.pixelInset;
+				heightInset.height = 310;
+				this.joystick_area.pixelInset = heightInset;
 			}
 		}
 		if (UnityEngine.Screen.width > 1024 || UnityEngine.Screen.height > 600)
 		{
 			if (UnityEngine.Screen.width < 1281 || UnityEngine.Screen.height < 801)
 			{
-				float x_2 = 0.06f;
-				UnityEngine.Vector3 position_5 = this.joystick_area_tran.transform.position;
-				position_5.x = x_2;
-				this.joystick_area_tran.transform.position = position_5;
-				float y_3 = 0.065f;
-				UnityEngine.Vector3 position_6 = this.joystick_area_tran.transform.position;
-				position_6.y = y_3;
-				this.joystick_area_tran.transform.position = position_6;
-				int joystick_area_width_2 = 310;
-				UnityEngine.Rect inset_4 = this.joystick_area.pixelInset;
-				inset_4.width = joystick_area_width_2;
-				this.joystick_area.pixelInset = inset_4;
-				int joystick_area_height_2 = 310;
-				UnityEngine.Rect inset_5 = this.joystick_area.pixelInset;
-				inset_5.height = joystick_area_height_2;
-				this.joystick_area.pixelInset = inset_5;
+				UnityEngine.Vector3 xPosition = this.joystick_area_tran.position;
+				xPosition.x = 0.06f;
+				this.joystick_area_tran.position = xPosition;
+				UnityEngine.Vector3 yPosition = this.joystick_area_tran.position;
+				yPosition.y = 0.065f;
+				this.joystick_area_tran.position = yPosition;
+				UnityEngine.Rect widthInset = this.joystick_area.pixelInset;
+				widthInset.width = 310;
+				this.joystick_area.pixelInset = widthInset;
+				UnityEngine.Rect heightInset = this.joystick_area.pixelInset;
+				heightInset.height = 310;
+				this.joystick_area.pixelInset = heightInset;
 			}
 		}
 		if (UnityEngine.Screen.width < 481 || UnityEngine.Screen.height < 321)
 		{
-			float x_3 = 0.15f;
-			UnityEngine.Vector3 position_7 = this.joystick_area_tran.transform.position;
-			position_7.x = x_3;
-			this.joystick_area_tran.transform.position = position_7;
-			float y_4 = 0.11f;
-			UnityEngine.Vector3 position_8 = this.joystick_area_tran.transform.position;
-			position_8.y = y_4;
-			this.joystick_area_tran.transform.position = position_8;
-			int joystick_area_width_3 = 180;
-			UnityEngine.Rect inset_6 = this.joystick_area.pixelInset;
-			inset_6.width = joystick_area_width_3;
-			this.joystick_area.pixelInset = inset_6;
-			int joystick_area_height_3 = 180;
-			UnityEngine.Rect inset_7 = this.joystick_area.pixelInset;
-			inset_7.height = joystick_area_height_3;
-			this.joystick_area.pixelInset = inset_7;
+			UnityEngine.Vector3 xPosition = this.joystick_area_tran.position;
+			xPosition.x = 0.15f;
+			this.joystick_area_tran.position = xPosition;
+			UnityEngine.Vector3 yPosition = this.joystick_area_tran.position;
+			yPosition.y = 0.11f;
+			this.joystick_area_tran.position = yPosition;
+			UnityEngine.Rect widthInset = this.joystick_area.pixelInset;
+			widthInset.width = 180;
+			this.joystick_area.pixelInset = widthInset;
+			UnityEngine.Rect heightInset = this.joystick_area.pixelInset;
+			heightInset.height = 180;
+			this.joystick_area.pixelInset = heightInset;
 		}
 	}
 	public virtual void Update()
@@ -739,13 +723,13 @@ public class TouchControl : UnityEngine.MonoBehaviour
 					{
 						// The gear is toggled by comparing texture names when a touch ends on the
 						// button, so forward and reverse need different names.
-						if (this.gear.guiTexture.texture.name.Equals(this.forward.name))
+						if (this.gear.texture.name.Equals(this.forward.name))
 						{
-							this.gear.guiTexture.texture = this.reverse;
+							this.gear.texture = this.reverse;
 						}
 						else
 						{
-							this.gear.guiTexture.texture = this.forward;
+							this.gear.texture = this.forward;
 						}
 					}
 				}
@@ -754,7 +738,7 @@ public class TouchControl : UnityEngine.MonoBehaviour
 					if (this.Acc.GetScreenRect().Contains(touch.position))
 					{
 						TouchControl.controle_active = true;
-						if (this.gear.guiTexture.texture.name.Equals(this.forward.name))
+						if (this.gear.texture.name.Equals(this.forward.name))
 						{
 							// moveCar is 1 in forward gear and -1 in reverse.
 							TouchControl.moveCar = 1;

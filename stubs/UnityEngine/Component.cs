@@ -32,9 +32,5 @@ namespace UnityEngine {
 		public Renderer renderer {
 			get { return GetComponent<Renderer>(); }
 		}
-
-		public GUITexture guiTexture {
-			get { return GetComponent<GUITexture>(); }
-		}
 	}
 }
