@@ -6,7 +6,7 @@ public class UI : UnityEngine.MonoBehaviour
 	public float ypercentage;
 	public MUIxAnchor anchorx;
 	public MUIyAnchor anchory;
-	public object resolution;
+	public UnityEngine.Vector2 resolution;
 	public virtual void Awake()
 	{
 		if (texture == null)
@@ -16,8 +16,8 @@ public class UI : UnityEngine.MonoBehaviour
 		this.resolution = new UnityEngine.Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height);
 		// The reference resolution is 1920x1200; on 960x600 both factors are 0.5, so the inset
 		// width and height are halved once on Awake.
-		x = (UnityEngine.Screen.width / 1920f);
-		y = (UnityEngine.Screen.height / 1200f);
+		x = UnityEngine.Screen.width / 1920f;
+		y = UnityEngine.Screen.height / 1200f;
 		float scaledWidth = texture.pixelInset.width * x;
 		UnityEngine.Rect widthInset = texture.pixelInset;
 		widthInset.width = scaledWidth;
