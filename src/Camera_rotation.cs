@@ -34,10 +34,10 @@ public class Camera_rotation: MonoBehaviour {
 	    else xsign = 1;
 
 	    // Every moving finger adds its own delta, so two fingers orbit about twice as fast.
-	    foreach(Touch ua in Input.touches){
-	     if(ua.phase == TouchPhase.Moved){
-	     	x += xsign *ua.deltaPosition.x * xSpeed * 0.02f;
-	     	y -= ua.deltaPosition.y * ySpeed * 0.02f;
+	    foreach(Touch touch in Input.touches){
+	     if(touch.phase == TouchPhase.Moved){
+	     	x += xsign *touch.deltaPosition.x * xSpeed * 0.02f;
+	     	y -= touch.deltaPosition.y * ySpeed * 0.02f;
 
 	     	y = ClampAngle(y, yMinLimit, yMaxLimit);
 	     	
